@@ -35,7 +35,7 @@ public class Entity : MonoBehaviour {
 			
 			coins.SetActive(true);
 			
-			coins.SetActive(true);
+			coin2.SetActive(true);
 		}
 		else
 		{

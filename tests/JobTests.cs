@@ -59,6 +59,7 @@ public class JobTests {
 		Assert.True(entity.kaboom.activeSelf);
 		Assert.Equal(3f, enemy.destroyedAfter);
 		Assert.True(entity.coins.activeSelf);
+		Assert.True(entity.coin2.activeSelf);
 	}
 
 	[Fact]
